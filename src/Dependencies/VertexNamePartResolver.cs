@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.Common.Interfaces.Tree.Search;
@@ -31,6 +32,13 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
                 m_searhLevelsResolver = m_platform.Get<SchemaService>().SearchLevelsNameResolver;
                 m_namePartLocalizer = m_platform.Get<SchemaDependencyUIService>().NamePartLocalizer;
             }
+        }
+
+        public override List<NamePart> Convert(DependencyVertex value)
+        {
+            var vertex = (SchemaDependencyVertex) value;
+
+            return m_searhLevelsResolver.Localize(vertex.Levels).Select(m_namePartLocalizer.Localize).ToList();
         }
     }
 }
