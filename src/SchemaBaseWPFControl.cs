@@ -18,7 +18,7 @@ namespace Quest.Schema.Common.UI.WPF
  public class SchemaBaseWPFControl : UserControl, IDependencyInjectionHolder, ISchemaBaseControl, IProviderPlatformHolder
  {
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private readonly ThreadSafeObjectHolder<DependencyInjectionContainer> m_diContainer;
+  private ThreadSafeObjectHolder<DependencyInjectionContainer> m_diContainer;
 
   private ProviderPlatforms m_platform;
 
@@ -57,7 +57,7 @@ namespace Quest.Schema.Common.UI.WPF
   public SchemaBaseWPFControl()
   {
    // The container is created lazily for the platform that is current at first access, so reading
-   // DIContainer before Platform is set uses the default value.
+   // DIContainer before Platform is set uses the default value; a new platform gets a new holder.
    m_diContainer = new ThreadSafeObjectHolder<DependencyInjectionContainer>(() => GlobalServices.GetContainer(m_platform));
   }
 
@@ -84,6 +84,7 @@ namespace Quest.Schema.Common.UI.WPF
     if (m_platform != value)
     {
      m_platform = value;
+     m_diContainer = new ThreadSafeObjectHolder<DependencyInjectionContainer>(() => GlobalServices.GetContainer(m_platform));
 
      this.PlatformActivate();
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Runtime.ExceptionServices;
 
 using Quest.Schema.Common.Interfaces.Model;
 using Quest.Schema.Common.Interfaces.Tree.Search;
@@ -83,11 +84,15 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
    vertices = new List<DependencyVertex>();
    edges = new List<DependencyEdge>();
 
-   foreach (SearchLevels<string> value in values)
+   // An expansion runs this on its worker, so m_vertices is used under its lock.
+   lock (m_vertices)
    {
-    if (!ReferenceEquals(value, null))
+    foreach (SearchLevels<string> value in values)
     {
-     this.GenerateDependencies(value, vertices, edges);
+     if (!ReferenceEquals(value, null))
+     {
+      this.GenerateDependencies(value, vertices, edges);
+     }
     }
    }
 
@@ -116,13 +121,23 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
    
    var onComplete = (Action<DependencyVertex>)args[1];
 
-   List<DependencyEdge> edges;
-   List<DependencyVertex> vertices;
+   List<DependencyEdge> edges = null;
+   List<DependencyVertex> vertices = null;
+   bool result = false;
+   Exception error = null;
 
-   // This runs off the UI thread but still reads and writes m_vertices through GenerateVertex.
-   bool result = GetDependencies(new[] { vertex.Levels }, out edges, out vertices);
+   // This runs off the UI thread; GetDependencies reads and writes m_vertices under its lock.
+   // A failure is handed to the completed handler, so the vertex still leaves its expanding state.
+   try
+   {
+    result = GetDependencies(new[] { vertex.Levels }, out edges, out vertices);
+   }
+   catch (Exception ex)
+   {
+    error = ex;
+   }
 
-   e.Result = new object[] { vertex, onComplete, result, edges, vertices };
+   e.Result = new object[] { vertex, onComplete, result, edges, vertices, error };
   }
 
   private void ExpandVertexCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -136,19 +151,24 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
 
    var edges = (List<DependencyEdge>)args[3];
    var vertices = (List<DependencyVertex>)args[4];
+   var error = (Exception)args[5];
 
    if (isSuccess)
     Add(vertices, edges);
 
    // Called even when the fetch failed, so the vertex always leaves its expanding state.
    onComplete(vertex);
+
+   if (!ReferenceEquals(error, null))
+    ExceptionDispatchInfo.Capture(error).Throw();
   }
 
   public override void Clear()
   {
    base.Clear();
 
-   m_vertices.Clear();
+   lock (m_vertices)
+    m_vertices.Clear();
   }
 
   private void OnPlatformChanged()
