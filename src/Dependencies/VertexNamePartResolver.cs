@@ -19,7 +19,7 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
     {
         private ProviderPlatforms m_platform;
 
-        private ISearchLevelsLocalizer m_searhLevelsResolver;
+        private ISearchLevelsLocalizer m_searchLevelsResolver;
 
         private ILocalizer<SearchLevel<string>, NamePart> m_namePartLocalizer;
 
@@ -29,7 +29,7 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
             if (m_platform != platform)
             {
                 m_platform = platform;
-                m_searhLevelsResolver = m_platform.Get<SchemaService>().SearchLevelsNameResolver;
+                m_searchLevelsResolver = m_platform.Get<SchemaService>().SearchLevelsNameResolver;
                 m_namePartLocalizer = m_platform.Get<SchemaDependencyUIService>().NamePartLocalizer;
             }
         }
@@ -38,7 +38,7 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
         {
             var vertex = (SchemaDependencyVertex) value;
 
-            return m_searhLevelsResolver.Localize(vertex.Levels).Select(m_namePartLocalizer.Localize).ToList();
+            return m_searchLevelsResolver.Localize(vertex.Levels).Select(m_namePartLocalizer.Localize).ToList();
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
 
         private ILocalizer<SearchLevels<string>, string> m_localizer;
 
-        private ISearchLevelsLocalizer m_searhLevelsResolver;
+        private ISearchLevelsLocalizer m_searchLevelsResolver;
 
         public void Initialize(ProviderPlatforms platform)
         {
@@ -27,7 +27,7 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
             {
                 m_platform = platform;
 
-                m_searhLevelsResolver = m_platform.Get<SchemaService>().SearchLevelsNameResolver;
+                m_searchLevelsResolver = m_platform.Get<SchemaService>().SearchLevelsNameResolver;
                 m_localizer = m_platform.Get<SchemaService>().LevelsNameLocalizer;
             }
         }
@@ -39,7 +39,7 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
         {
             var vertex = (SchemaDependencyVertex) value;
 
-            return m_localizer.Localize(m_searhLevelsResolver.Localize(vertex.Levels));
+            return m_localizer.Localize(m_searchLevelsResolver.Localize(vertex.Levels));
         }
     }
 }
