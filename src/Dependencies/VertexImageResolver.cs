@@ -48,7 +48,7 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
   {
    var vertex = (SchemaDependencyVertex)value;
    
-   object result = m_wpfLocalizer.Localize(vertex.Levels.LastLevelTypeIndex);
+   ImageSource result = m_wpfLocalizer.Localize(vertex.Levels.LastLevelTypeIndex);
 
    // Falls back to the icon index from the type localizer when the WPF localizer has no image.
    if (result == null)
@@ -56,7 +56,7 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
     result = m_images.Get(m_localizer.Localize(vertex.Levels.LastLevelTypeIndex).IcoIndex);
    }
 
-   return (ImageSource)result;
+   return result;
   }
  }
 }
