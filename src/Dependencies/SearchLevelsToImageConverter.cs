@@ -42,9 +42,9 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
 
      m_localizer.Fill(m_images);
 
-            // A null TypeLocalizer falls back to Empty, so the WPF lookup below always has an
-            // object to call.
-            m_wpfLocalizer = m_platform.Get<SchemaWPFService>().TypeLocalizer ?? Localizer<int, System.Windows.Media.ImageSource>.Empty;
+     // A null TypeLocalizer falls back to Empty, so the WPF lookup below always has an
+     // object to call.
+     m_wpfLocalizer = m_platform.Get<SchemaWPFService>().TypeLocalizer ?? Localizer<int, System.Windows.Media.ImageSource>.Empty;
     }
 
     

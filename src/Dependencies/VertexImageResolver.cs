@@ -38,9 +38,9 @@ namespace Quest.Schema.Common.UI.WPF.Dependencies
 
      m_localizer.Fill(m_images);
 
-            // A null TypeLocalizer is replaced with Empty, so Convert never calls a null
-            // localizer.
-            m_wpfLocalizer = m_platform.Get<SchemaWPFService>().TypeLocalizer ?? Localizer<int, ImageSource>.Empty;
+     // A null TypeLocalizer is replaced with Empty, so Convert never calls a null
+     // localizer.
+     m_wpfLocalizer = m_platform.Get<SchemaWPFService>().TypeLocalizer ?? Localizer<int, ImageSource>.Empty;
    }
   }
 
